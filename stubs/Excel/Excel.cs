@@ -200,7 +200,6 @@ namespace Microsoft.Office.Interop.Excel
         [IndexerName("_Default")]
         public object this[object RowIndex, object ColumnIndex]
         {
-            get { return get_Item(RowIndex, ColumnIndex); }
             set { ((Range)get_Item(RowIndex, ColumnIndex)).Value2 = value; }
         }
 
