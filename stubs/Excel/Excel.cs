@@ -10,10 +10,10 @@ using System.Runtime.CompilerServices;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public enum XlVAlign { xlVAlignBottom = -4107, xlVAlignCenter = -4108, xlVAlignTop = -4160 }
+    public enum XlVAlign { xlVAlignCenter = -4108 }
     public enum XlChartType { xlLine = 4 }
     public enum XlRowCol { xlRows = 1, xlColumns = 2 }
-    public enum XlChartLocation { xlLocationAsNewSheet = 1, xlLocationAsObject = 2 }
+    public enum XlChartLocation { xlLocationAsObject = 2 }
 
     public interface Application
     {
@@ -282,7 +282,7 @@ namespace Microsoft.Office.Interop.Excel
             return Series[Convert.ToInt32(Index) - 1];
         }
 
-        /// <summary>With xlLocationAsObject the chart is embedded in the sheet named Name as "Chart n".</summary>
+        /// <summary>The chart is embedded in the sheet named Name as "Chart n" (xlLocationAsObject).</summary>
         public _Chart Location(XlChartLocation Where, object Name)
         {
             _Worksheet sheet = workbook.Sheets.First(s => s.Name == (string)Name);
