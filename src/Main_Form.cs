@@ -30,6 +30,7 @@ namespace Footpressuremeasurement
         private int[] Zone3Raw = new int[STEP_COUNT];
         private int[] Zone4Raw = new int[STEP_COUNT];
         private float[,] ZonePercent = new float[STEP_COUNT, 4];
+        private float HighestPossible = 0;
         /// <summary>
         /// These are the ring-buffer write positions for zones 1 to 4, in the order i, j, y, l.
         /// </summary>
@@ -154,11 +155,12 @@ namespace Footpressuremeasurement
         private void PortDataRecieved(object sender, SerialDataReceivedEventArgs e)
         {
             // A line is "Z", a zone digit 1 to 4, and then four characters read as a 16-bit
-            // number, so "Z10123" gives zone 1 with raw value 123. A line shorter than six
-            // characters throws, and other first characters or digits are ignored.
+            // number, so "Z10123" gives zone 1 with raw value 123. Shorter lines, lines whose four
+            // characters are no number, and other first characters or digits are ignored. This
+            // runs on the port's worker thread, so the display is updated through Invoke.
             SerPortGeneral = SerialInterface.myPort.ReadLine();
 
-            if (SerPortGeneral[0] == 'Z')
+            if (SerPortGeneral.Length >= 6 && SerPortGeneral[0] == 'Z' && short.TryParse(SerPortGeneral.Substring(2, 4), out _))
             {
                 if (SerPortGeneral[1] == '1')
                 {
@@ -173,12 +175,14 @@ namespace Footpressuremeasurement
                         i = 0;
                     else
                         i++;
-                    // Convert.ToInt16 throws on non-numeric characters and on values above 32767
-                    // or below -32768.
+                    // The check above has parsed these four characters as a 16-bit number already.
                     Zone1Raw[i] = Convert.ToInt16(Zone1String);
                     ZonePercent[i, 0] = CalcZonePercent(Zone1Raw[i]);
-                    ColourZone(ZonePercent[i, 0], "Zone1");
-                    labelZone[0].Text = Convert.ToString(ZonePercent[i, 0]);
+                    Invoke((MethodInvoker)delegate
+                    {
+                        ColourZone(ZonePercent[i, 0], "Zone1");
+                        labelZone[0].Text = Convert.ToString(ZonePercent[i, 0]);
+                    });
                 }
                 else if (SerPortGeneral[1] == '2')
                 {
@@ -193,8 +197,11 @@ namespace Footpressuremeasurement
                         j++;
                     Zone2Raw[j] = Convert.ToInt16(Zone2String);
                     ZonePercent[j, 1] = CalcZonePercent(Zone2Raw[j]);
-                    ColourZone(ZonePercent[j, 1], "Zone2");
-                    labelZone[1].Text = Convert.ToString(ZonePercent[j, 1]);
+                    Invoke((MethodInvoker)delegate
+                    {
+                        ColourZone(ZonePercent[j, 1], "Zone2");
+                        labelZone[1].Text = Convert.ToString(ZonePercent[j, 1]);
+                    });
                 }
                 else if (SerPortGeneral[1] == '3')
                 {
@@ -209,8 +216,11 @@ namespace Footpressuremeasurement
                         y++;
                     Zone3Raw[y] = Convert.ToInt16(Zone3String);
                     ZonePercent[y, 2] = CalcZonePercent(Zone3Raw[y]);
-                    ColourZone(ZonePercent[y, 2], "Zone3");
-                    labelZone[2].Text = Convert.ToString(ZonePercent[y, 2]);
+                    Invoke((MethodInvoker)delegate
+                    {
+                        ColourZone(ZonePercent[y, 2], "Zone3");
+                        labelZone[2].Text = Convert.ToString(ZonePercent[y, 2]);
+                    });
                 }
                 else if (SerPortGeneral[1] == '4')
                 {
@@ -225,8 +235,11 @@ namespace Footpressuremeasurement
                         l++;
                     Zone4Raw[l] = Convert.ToInt16(Zone4String);
                     ZonePercent[l, 3] = CalcZonePercent(Zone4Raw[l]);
-                    ColourZone(ZonePercent[l, 3], "Zone4");
-                    labelZone[3].Text = Convert.ToString(ZonePercent[l, 3]);
+                    Invoke((MethodInvoker)delegate
+                    {
+                        ColourZone(ZonePercent[l, 3], "Zone4");
+                        labelZone[3].Text = Convert.ToString(ZonePercent[l, 3]);
+                    });
 
                     // Zone 4 closes a polling round. All four indices are set to its position so
                     // that one row of ZonePercent holds one round.
@@ -263,16 +276,19 @@ namespace Footpressuremeasurement
             }
         }
 
+        /// <summary>
+        /// The percentage is of the highest reading so far, of any zone; it is 0 until a reading
+        /// above 0 has come.
+        /// </summary>
         public float CalcZonePercent(int ZoneAtTime)
         {
-            float HighestPossible;
             int Zone_Percent = new int();
-            HighestPossible = 0;
             if (HighestPossible < ZoneAtTime)
             {
                 HighestPossible = ZoneAtTime;
             }
-            Zone_Percent = (int)HighestPossible / 100 * ZoneAtTime;
+            if (HighestPossible > 0)
+                Zone_Percent = (int)(ZoneAtTime * 100 / HighestPossible);
 
             return Zone_Percent;
         }
@@ -378,10 +394,10 @@ namespace Footpressuremeasurement
             oSheet.get_Range("A1", "H1").Font.Bold = true;
             oSheet.get_Range("A1", "H1").VerticalAlignment = Excel.XlVAlign.xlVAlignCenter;
 
-            oSheet.get_Range("A2", "A" + (STEP_COUNT + 1)).Value2 = Zone1Raw;
-            oSheet.get_Range("B2", "B" + (STEP_COUNT + 1)).Value2 = Zone2Raw;
-            oSheet.get_Range("C2", "C" + (STEP_COUNT + 1)).Value2 = Zone3Raw;
-            oSheet.get_Range("D2", "D" + (STEP_COUNT + 1)).Value2 = Zone4Raw;
+            oSheet.get_Range("A2", "A" + (STEP_COUNT + 1)).Value2 = oXL.WorksheetFunction.Transpose(Zone1Raw);
+            oSheet.get_Range("B2", "B" + (STEP_COUNT + 1)).Value2 = oXL.WorksheetFunction.Transpose(Zone2Raw);
+            oSheet.get_Range("C2", "C" + (STEP_COUNT + 1)).Value2 = oXL.WorksheetFunction.Transpose(Zone3Raw);
+            oSheet.get_Range("D2", "D" + (STEP_COUNT + 1)).Value2 = oXL.WorksheetFunction.Transpose(Zone4Raw);
 
             // ZonePercent is STEP_COUNT × 4, which matches the shape of E2:H(STEP_COUNT + 1), so
             // one assignment fills all four percentage columns.

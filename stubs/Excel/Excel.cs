@@ -20,6 +20,7 @@ namespace Microsoft.Office.Interop.Excel
         bool Visible { get; set; }
         bool UserControl { get; set; }
         Workbooks Workbooks { get; }
+        WorksheetFunction WorksheetFunction { get; }
     }
 
     public class ApplicationClass : Application
@@ -28,6 +29,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public bool Visible { get; set; }
         public Workbooks Workbooks { get; } = new Workbooks();
+        public WorksheetFunction WorksheetFunction { get; } = new WorksheetFunction();
 
         public bool UserControl
         {
@@ -39,6 +41,19 @@ namespace Microsoft.Office.Interop.Excel
                     foreach (_Workbook workbook in Workbooks.Items)
                         workbook.Print(Console.Out);
             }
+        }
+    }
+
+    public class WorksheetFunction
+    {
+        /// <summary>A one-dimensional array is one row, so it turns into one column.</summary>
+        public object Transpose(object Arg1)
+        {
+            var row = (Array)Arg1;
+            var column = new object[row.Length, 1];
+            for (int k = 0; k < row.Length; k++)
+                column[k, 0] = row.GetValue(k);
+            return column;
         }
     }
 
@@ -205,20 +220,19 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// A two-dimensional array fills the block from its top-left cell, a one-dimensional array
-        /// fills the cells in order, row by row, and any other value fills every cell.
+        /// is one row that every row of the block repeats, and any other value fills every cell.
         /// </summary>
         public object Value2
         {
             set
             {
                 var array = value as Array;
-                int k = 0;
                 foreach (var cell in Each())
                 {
                     if (array != null && array.Rank == 2)
                         Sheet.Values[cell] = array.GetValue(cell.Row - Row1, cell.Column - Column1);
                     else if (array != null)
-                        Sheet.Values[cell] = array.GetValue(k++);
+                        Sheet.Values[cell] = array.GetValue(cell.Column - Column1);
                     else
                         Sheet.Values[cell] = value;
                 }

@@ -1,11 +1,12 @@
 // Stand-in for the DataReceived event that Windows' serial driver raises: Mono's SerialPort never
-// raises it. This launcher polls SerialInterface.myPort on the UI thread and, while it is open and
-// has bytes to read, raises its DataReceived (SerialData.Chars) through SerialPort's internal
-// OnDataReceived; then it runs the program's own entry point with the same arguments.
+// raises it. This launcher polls SerialInterface.myPort on a worker thread, as Windows raises it,
+// and, while it is open and has bytes to read, raises its DataReceived (SerialData.Chars) through
+// SerialPort's internal OnDataReceived; then it runs the program's own entry point with the same
+// arguments.
 using System;
 using System.IO.Ports;
 using System.Reflection;
-using System.Windows.Forms;
+using System.Threading;
 using Footpressuremeasurement;
 
 namespace SerialEvents
@@ -23,13 +24,14 @@ namespace SerialEvents
         [STAThread]
         static void Main(string[] args)
         {
-            var poll = new Timer { Interval = 5 };
-            poll.Tick += delegate
+            new Thread(() =>
             {
-                if (SerialInterface.myPort.IsOpen && SerialInterface.myPort.BytesToRead > 0)
-                    RaiseDataReceived();
-            };
-            poll.Start();
+                while (true)
+                    if (SerialInterface.myPort.IsOpen && SerialInterface.myPort.BytesToRead > 0)
+                        RaiseDataReceived();
+                    else
+                        Thread.Sleep(5);
+            }) { IsBackground = true }.Start();
             typeof(SerialInterface).Assembly.EntryPoint.Invoke(null, new object[] { args });
         }
     }

@@ -33,6 +33,8 @@ namespace Footpressuremeasurement.Tests
                 Assert.True(wait < 500, "socat made no pseudo-terminals");
                 Thread.Sleep(10);
             }
+            // Controls touched off the UI thread throw, as .NET's checks make them.
+            Control.CheckForIllegalCrossThreadCalls = true;
             // A port of this test's own, so that no earlier form's handlers read its lines.
             SerialInterface.myPort = new SerialPort();
             new SerialInterface(9600, 8, StopBits.One, Parity.None, link + "-app");
@@ -63,13 +65,23 @@ namespace Footpressuremeasurement.Tests
             }
         }
 
-        /// <summary>The board answers these lines; each raises DataReceived, as the launcher does.</summary>
+        /// <summary>
+        /// The board answers these lines; each raises DataReceived on a worker thread, as the
+        /// launcher and Windows do. What the handler throws fails the test.
+        /// </summary>
         public void Answer(params string[] lines)
         {
             foreach (string line in lines)
                 Board.Write(line + "\n");
             foreach (string line in lines)
-                Launcher.RaiseDataReceived();
+            {
+                Exception thrown = null;
+                var worker = new Thread(() => { try { Launcher.RaiseDataReceived(); } catch (Exception e) { thrown = e.InnerException ?? e; } });
+                worker.Start();
+                while (worker.IsAlive)
+                    Pump(5);
+                Assert.Null(thrown);
+            }
         }
 
         /// <summary>Which of a zone's five images (1 white to 5 red) is in front.</summary>
@@ -132,11 +144,12 @@ namespace Footpressuremeasurement.Tests
             using (var rig = new Rig())
             {
                 rig.Start();
-                rig.Answer("Z10100", "Z20100");
+                // Percentages of the highest reading so far.
+                rig.Answer("Z10100", "Z20050");
                 Assert.Equal("100", rig.Text("lblZone1"));
-                Assert.Equal("100", rig.Text("lblZone2"));
+                Assert.Equal("50", rig.Text("lblZone2"));
                 Assert.Equal(5, rig.Front("pbxToes"));
-                Assert.Equal(5, rig.Front("pbxBall"));
+                Assert.Equal(4, rig.Front("pbxBall"));
 
                 rig.Answer("Z20000");
                 Assert.Equal("0", rig.Text("lblZone2"));
@@ -151,8 +164,9 @@ namespace Footpressuremeasurement.Tests
             using (var rig = new Rig())
             {
                 rig.Start();
-                rig.Answer("Z50100", "X10100");
-                Assert.All(Enumerable.Range(1, 4), n => Assert.Equal("", rig.Text("lblZone" + n)));
+                // Short and non-numeric lines are dropped; 0 before any higher reading is 0 %.
+                rig.Answer("Z50100", "X10100", "Z1", "Z2ab12", "Z30000");
+                Assert.Equal(new[] { "", "", "0", "" }, Enumerable.Range(1, 4).Select(n => rig.Text("lblZone" + n)));
                 Assert.All(Zones, zone => Assert.Equal(1, rig.Front(zone)));
 
                 // Band edges, then values outside every band, which leave red in front.
@@ -183,8 +197,8 @@ namespace Footpressuremeasurement.Tests
                 string[] lines = output.ToString().Split('\n').Select(line => line.TrimEnd('\r')).ToArray();
                 Assert.Contains("Sheet1 row 1: *Zone 1*\t*Zone 2*\t*Zone 3*\t*Zone 4*\t*Zone 1 in %*\t*Zone 2 in %*\t*Zone 3 in %*\t*Zone 4 in %*", lines);
                 // The first round lands in slot 1 (row 3), the next in slot 2 (row 4).
-                Assert.Contains("Sheet1 row 3: 100\t50\t250\t100\t100\t0\t500\t100", lines);
-                Assert.Contains("Sheet1 row 4: 0\t100\t0\t99\t0\t100\t0\t0", lines);
+                Assert.Contains("Sheet1 row 3: 100\t50\t250\t100\t100\t50\t100\t40", lines);
+                Assert.Contains("Sheet1 row 4: 0\t100\t0\t99\t0\t40\t0\t39", lines);
                 var rows = lines.Where(line => line.StartsWith("Sheet1 row ")).ToList();
                 Assert.Equal(91, rows.Count);
                 Assert.Equal(88, rows.Count(line => line.EndsWith(": 0\t0\t0\t0\t0\t0\t0\t0")));
