@@ -32,9 +32,9 @@ namespace Footpressuremeasurement
         private float[,] ZonePercent = new float[STEP_COUNT, 4];
         private float HighestPossible = 0;
         /// <summary>
-        /// These are the ring-buffer write positions for zones 1 to 4, in the order i, j, y, l.
+        /// These are the ring-buffer write positions for zones 1 to 4.
         /// </summary>
-        private int i = 0, j = 0, y = 0, l = 0;
+        private int Zone1Index = 0, Zone2Index = 0, Zone3Index = 0, Zone4Index = 0;
         private System.Windows.Forms.Button btnStart;
         private System.Windows.Forms.Button btnPause;
         private System.Windows.Forms.Label label1;
@@ -171,17 +171,17 @@ namespace Footpressuremeasurement
                     Zone1String = new string(Zone1Char);
                     // The index moves on before the write. The first reading therefore lands in
                     // slot 1, and slot 0 is filled only after the index wraps past 89.
-                    if (i >= STEP_COUNT - 1)
-                        i = 0;
+                    if (Zone1Index >= STEP_COUNT - 1)
+                        Zone1Index = 0;
                     else
-                        i++;
+                        Zone1Index++;
                     // The check above has parsed these four characters as a 16-bit number already.
-                    Zone1Raw[i] = Convert.ToInt16(Zone1String);
-                    ZonePercent[i, 0] = CalcZonePercent(Zone1Raw[i]);
+                    Zone1Raw[Zone1Index] = Convert.ToInt16(Zone1String);
+                    ZonePercent[Zone1Index, 0] = CalcZonePercent(Zone1Raw[Zone1Index]);
                     Invoke((MethodInvoker)delegate
                     {
-                        ColourZone(ZonePercent[i, 0], "Zone1");
-                        labelZone[0].Text = Convert.ToString(ZonePercent[i, 0]);
+                        ColourZone(ZonePercent[Zone1Index, 0], "Zone1");
+                        labelZone[0].Text = Convert.ToString(ZonePercent[Zone1Index, 0]);
                     });
                 }
                 else if (SerPortGeneral[1] == '2')
@@ -191,16 +191,16 @@ namespace Footpressuremeasurement
                     Zone2Char[2] = SerPortGeneral[4];
                     Zone2Char[3] = SerPortGeneral[5];
                     Zone2String = new string(Zone2Char);
-                    if (j >= STEP_COUNT - 1)
-                        j = 0;
+                    if (Zone2Index >= STEP_COUNT - 1)
+                        Zone2Index = 0;
                     else
-                        j++;
-                    Zone2Raw[j] = Convert.ToInt16(Zone2String);
-                    ZonePercent[j, 1] = CalcZonePercent(Zone2Raw[j]);
+                        Zone2Index++;
+                    Zone2Raw[Zone2Index] = Convert.ToInt16(Zone2String);
+                    ZonePercent[Zone2Index, 1] = CalcZonePercent(Zone2Raw[Zone2Index]);
                     Invoke((MethodInvoker)delegate
                     {
-                        ColourZone(ZonePercent[j, 1], "Zone2");
-                        labelZone[1].Text = Convert.ToString(ZonePercent[j, 1]);
+                        ColourZone(ZonePercent[Zone2Index, 1], "Zone2");
+                        labelZone[1].Text = Convert.ToString(ZonePercent[Zone2Index, 1]);
                     });
                 }
                 else if (SerPortGeneral[1] == '3')
@@ -210,16 +210,16 @@ namespace Footpressuremeasurement
                     Zone3Char[2] = SerPortGeneral[4];
                     Zone3Char[3] = SerPortGeneral[5];
                     Zone3String = new string(Zone3Char);
-                    if (y >= STEP_COUNT - 1)
-                        y = 0;
+                    if (Zone3Index >= STEP_COUNT - 1)
+                        Zone3Index = 0;
                     else
-                        y++;
-                    Zone3Raw[y] = Convert.ToInt16(Zone3String);
-                    ZonePercent[y, 2] = CalcZonePercent(Zone3Raw[y]);
+                        Zone3Index++;
+                    Zone3Raw[Zone3Index] = Convert.ToInt16(Zone3String);
+                    ZonePercent[Zone3Index, 2] = CalcZonePercent(Zone3Raw[Zone3Index]);
                     Invoke((MethodInvoker)delegate
                     {
-                        ColourZone(ZonePercent[y, 2], "Zone3");
-                        labelZone[2].Text = Convert.ToString(ZonePercent[y, 2]);
+                        ColourZone(ZonePercent[Zone3Index, 2], "Zone3");
+                        labelZone[2].Text = Convert.ToString(ZonePercent[Zone3Index, 2]);
                     });
                 }
                 else if (SerPortGeneral[1] == '4')
@@ -229,25 +229,25 @@ namespace Footpressuremeasurement
                     Zone4Char[2] = SerPortGeneral[4];
                     Zone4Char[3] = SerPortGeneral[5];
                     Zone4String = new string(Zone4Char);
-                    if (l >= STEP_COUNT - 1)
-                        l = 0;
+                    if (Zone4Index >= STEP_COUNT - 1)
+                        Zone4Index = 0;
                     else
-                        l++;
-                    Zone4Raw[l] = Convert.ToInt16(Zone4String);
-                    ZonePercent[l, 3] = CalcZonePercent(Zone4Raw[l]);
+                        Zone4Index++;
+                    Zone4Raw[Zone4Index] = Convert.ToInt16(Zone4String);
+                    ZonePercent[Zone4Index, 3] = CalcZonePercent(Zone4Raw[Zone4Index]);
                     Invoke((MethodInvoker)delegate
                     {
-                        ColourZone(ZonePercent[l, 3], "Zone4");
-                        labelZone[3].Text = Convert.ToString(ZonePercent[l, 3]);
+                        ColourZone(ZonePercent[Zone4Index, 3], "Zone4");
+                        labelZone[3].Text = Convert.ToString(ZonePercent[Zone4Index, 3]);
                     });
 
                     // Zone 4 closes a polling round. All four indices are set to its position so
                     // that one row of ZonePercent holds one round.
-                    if(!(l == y && l == j && l == i))
+                    if(!(Zone4Index == Zone3Index && Zone4Index == Zone2Index && Zone4Index == Zone1Index))
                     {
-                        y = l;
-                        j = l;
-                        i = l;
+                        Zone3Index = Zone4Index;
+                        Zone2Index = Zone4Index;
+                        Zone1Index = Zone4Index;
                     }
                 }
             }
