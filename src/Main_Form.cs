@@ -434,9 +434,7 @@ namespace Footpressuremeasurement
             for (int SeriesNr = 1; SeriesNr <= 4; SeriesNr++)
             {
                 oSeries = (Excel.Series)oChart.SeriesCollection(SeriesNr);
-                string ZoneName = "Zone ";
-                ZoneName += SeriesNr;
-                oSeries.Name = ZoneName;
+                oSeries.Name = "Zone " + SeriesNr;
             }
 
             // This embeds the chart in the data sheet. The lookups below depend on the embedded
